@@ -1,0 +1,7 @@
+namespace TortaTec
+{
+    internal interface IGarbedorChangesMonitor
+    {
+        bool Changed { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace TortaTec
+{
+    internal interface IGarbedorEnumerator
+    {
+        IGarbedorChangesMonitor Monitor { get; }
+
+        IGarbedorResponse Next();
+    }
+}

@@ -1,0 +1,9 @@
+namespace TortaTec
+{
+    internal interface IGarbedorError
+    {
+        int Code { get; }
+
+        string Message { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace TortaTec
+{
+    internal interface IGarbedorExtendOperations
+    {
+        string Name { get; }
+
+        IGarbedorOpenUrl OpenUrl { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace TortaTec
+{
+    internal interface IGarbedorOrderByItem
+    {
+        string Key { get; }
+
+        string DisplayName { get; }
+    }
+}

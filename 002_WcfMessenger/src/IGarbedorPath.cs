@@ -1,0 +1,9 @@
+namespace TortaTec
+{
+    internal interface IGarbedorPath
+    {
+        string[] Ids { get; }
+
+        string[] DisplayNames { get; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace TortaTec
+{
+    internal interface IGarbedorResponse
+    {
+        IGarbedorOpenUrl RequireAuthorization { get; }
+
+        IGarbedorError Error { get; }
+
+        IGarbedorError Warning { get; }
+
+        object Result { get; }
+    }
+}
