@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.ServiceModel;
 using System.Security.Cryptography;
 
-namespace TortaTec
+namespace WcfServiceLibrary
 {
     /// <summary>
     /// class that defines allowed operations (enumeration, updating, renaming, changing metadata).

@@ -1,7 +1,7 @@
 using System.CodeDom.Compiler;
 using System.Runtime.Serialization;
 
-namespace TortaTec.WcfService
+namespace WcfServiceLibrary
 {
     [GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [DataContractAttribute(Name = "ChangesState", Namespace = "http://schemas.datacontract.org/2004/07/WcfServiceLibrary")]

@@ -397,7 +397,10 @@ namespace WcfServiceLibrary.ContractTypes
             }
         }
     }
+}
 
+namespace WcfServiceLibrary.Cloud
+{
     [Serializable]
     [System.Diagnostics.DebuggerStepThrough]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("MSBuild", "4.7.2053.0")]
@@ -1177,7 +1180,7 @@ namespace WcfServiceLibrary.ContractTypes
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://schemas.datacontract.org/2004/07/CloudWeb.Garbedor.v1.Services", IsNullable=true)]
     public class Video {
 
-        private string lengthField;
+        private System.TimeSpan lengthField;
 
         private VideoState statusField;
 
@@ -1185,8 +1188,7 @@ namespace WcfServiceLibrary.ContractTypes
 
         private VideoStream[] streamsField;
 
-        [System.Xml.Serialization.XmlElementAttribute(DataType="duration")]
-        public string Length {
+        public System.TimeSpan Length {
             get {
                 return this.lengthField;
             }

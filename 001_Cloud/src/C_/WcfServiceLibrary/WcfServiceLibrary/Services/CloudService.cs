@@ -566,6 +566,37 @@ namespace WcfServiceLibrary.Services
 
             return Response.OK;
         }
+        public Response SortCustom(string[] path, string[] id)
+        {
+            return Response.NotAllowed; // The cloud gives no sort keys
+        }
+
+        public Response SortByKey(string[] path, string key, bool descOrNewToBegin)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response UpdateFileStream(string[] path, System.IO.Stream stream, string name)
+        {
+            CheckPath(path);
+
+            string url = string.Format("{0}&id={1}&name={2}&Culture={3}",
+                config.UpdateFileStreamUrl, path.Last(), Uri.EscapeDataString(name ?? ""), culture);
+            Helper.UploadOffset(url, new CookieContainer(), stream, UploadOffset_Callback);
+
+            return Response.OK;
+        }
+
+        public Response UpdateImage(string[] path, System.IO.Stream stream)
+        {
+            CheckPath(path);
+
+            string url = string.Format("{0}&id={1}&Culture={2}", config.UpdateImageUrl, path.Last(), culture);
+            Helper.UploadOffset(url, new CookieContainer(), stream, UploadOffset_Callback);
+
+            return Response.OK;
+        }
+
         public Response Rename(string[] path, string name)
         {
             CheckPath(path);

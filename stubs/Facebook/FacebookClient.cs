@@ -1,0 +1,70 @@
+// Stand-in for the Facebook SDK and the social network behind it (not rebuilt here): only the members that
+// FacebookService calls. The photos are the JPEG files of the folder named by the appSettings key
+// "FacebookPhotos"; deleting a photo deletes its file.
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Drawing;
+using System.Dynamic;
+using System.IO;
+using System.Linq;
+
+namespace Facebook
+{
+    public class FacebookClient
+    {
+        private string folder = ConfigurationManager.AppSettings["FacebookPhotos"];
+
+        public FacebookClient(string accessToken)
+        {
+            if (String.IsNullOrEmpty(accessToken))
+            {
+                throw new ArgumentException("An access token is required");
+            }
+        }
+
+        public object Get(string path)
+        {
+            if (path == "me/photos")
+            {
+                dynamic photos = new ExpandoObject();
+                photos.data = Directory.GetFiles(folder, "*.jpg").OrderBy(a => a).Select(Photo).ToList();
+                return photos;
+            }
+            return Photo(PhotoFile(path));
+        }
+
+        public object Delete(string path)
+        {
+            File.Delete(PhotoFile(path));
+            return true;
+        }
+
+        private string PhotoFile(string id)
+        {
+            var file = Path.Combine(folder, Path.GetFileName(id) + ".jpg");
+            if (!File.Exists(file))
+            {
+                throw new ArgumentException(String.Format("(#803) Some of the aliases you requested do not exist: {0}", id));
+            }
+            return file;
+        }
+
+        private static object Photo(string file)
+        {
+            dynamic photo = new ExpandoObject();
+            using (var image = Image.FromFile(file))
+            {
+                photo.width = image.Width;
+                photo.height = image.Height;
+            }
+            photo.id = Path.GetFileNameWithoutExtension(file);
+            photo.link = new Uri(file).AbsoluteUri;
+            photo.source = photo.link;
+            photo.created_time = File.GetCreationTimeUtc(file).ToString("o");
+            photo.updated_time = File.GetLastWriteTimeUtc(file).ToString("o");
+            photo.can_delete = true;
+            return photo;
+        }
+    }
+}
