@@ -59,7 +59,7 @@ namespace Facebook
                 photo.height = image.Height;
             }
             photo.id = Path.GetFileNameWithoutExtension(file);
-            photo.link = new Uri(file).AbsoluteUri;
+            photo.link = new Uri(Path.GetFullPath(file)).AbsoluteUri;
             photo.source = photo.link;
             photo.created_time = File.GetCreationTimeUtc(file).ToString("o");
             photo.updated_time = File.GetLastWriteTimeUtc(file).ToString("o");

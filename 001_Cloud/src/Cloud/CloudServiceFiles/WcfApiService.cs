@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.IO.Pipes;
 using System.Linq;
@@ -77,6 +78,11 @@ namespace WcfServiceLibrary
 
             try
             {
+                var facebookToken = ConfigurationManager.AppSettings["FacebookAccessToken"];
+                if (!String.IsNullOrEmpty(facebookToken))
+                {
+                    services["facebook"] = new FacebookService(facebookToken);
+                }
                 services["cloud"] = new CloudService(accessToken, culture, log, deviceId);
             }
             catch (ResponseException e)

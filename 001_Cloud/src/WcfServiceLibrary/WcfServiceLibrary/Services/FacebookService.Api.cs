@@ -66,31 +66,130 @@ namespace WcfServiceLibrary.Services
             return new Response<Stream>() { Result = Helper.OpenStreamUrl((string)photo.source, null) };
         }
 
-        public Response<Item> CreateFolder(string[] path, string name) { return Response.NotAllowed; }
-        public Response<Item> CreateFile(string[] path, string name, Stream stream) { return Response.NotAllowed; }
-        public Response SortCustom(string[] path, string[] id) { return Response.NotAllowed; }
-        public Response SortByKey(string[] path, string key, bool descOrNewToBegin) { return Response.NotAllowed; }
-        public Response Rename(string[] path, string name) { return Response.NotAllowed; }
-        public Response UpdateFileStream(string[] path, Stream stream, string name) { return Response.NotAllowed; }
-        public Response<Stream> GetFileStream(string[] path, string name) { return Response.NotAllowed; }
-        public Response UpdateImage(string[] path, Stream stream) { return Response.NotAllowed; }
-        public Response<Item> UpdateImage(string[] path, System.Drawing.RotateFlipType rotateFlip, bool isAdobeRgb) { return Response.NotAllowed; }
-        public Response OnError(Exception error, string[] path) { return null; }
-        public Response CallCustomOp(string[] path, string name, ChangeList changes) { return Response.NotAllowed; }
-        public Response<CanDoIt> CanMove(string[] src, string[] dst, bool localOnly) { return new Response<CanDoIt>() { Result = CanDoIt.No }; }
-        public Response<CanDoIt> CanCopy(string[] src, string[] dst, bool localOnly) { return new Response<CanDoIt>() { Result = CanDoIt.No }; }
-        public Response<Item> Move(string[] src, string[] dst) { return Response.NotAllowed; }
-        public Response<Item> Copy(string[] src, string[] dst) { return Response.NotAllowed; }
-        public Response DeleteAltStream(string[] path, string name) { return Response.NotAllowed; }
-        public Response DeleteAllStreams(string[] path) { return Response.NotAllowed; }
-        public Response UpdateMetadata(string[] path, string name, string jsonValue) { return Response.NotAllowed; }
-        public Response<string> GetMetadata(string[] path, string name) { return Response.NotAllowed; }
-        public Response<string> GetVideoStreamUrl(string[] path, int height) { return Response.NotAllowed; }
-        public Response DeleteImage(string[] path) { return Response.NotAllowed; }
-        public Response BeginTrans(TransType type) { return Response.NotAllowed; }
-        public Response Rollback() { return Response.NotAllowed; }
-        public Response Commit() { return Response.NotAllowed; }
+        public Response<Item> CreateFolder(string[] path, string name)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response<Item> CreateFile(string[] path, string name, Stream stream)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response SortCustom(string[] path, string[] id)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response SortByKey(string[] path, string key, bool descOrNewToBegin)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response Rename(string[] path, string name)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response UpdateFileStream(string[] path, Stream stream, string name)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response<Stream> GetFileStream(string[] path, string name)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response UpdateImage(string[] path, Stream stream)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response<Item> UpdateImage(string[] path, System.Drawing.RotateFlipType rotateFlip, bool isAdobeRgb)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response OnError(Exception error, string[] path)
+        {
+            return null;
+        }
+
+        public Response CallCustomOp(string[] path, string name, ChangeList changes)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response<CanDoIt> CanMove(string[] src, string[] dst, bool localOnly)
+        {
+            return new Response<CanDoIt>() { Result = CanDoIt.No };
+        }
+
+        public Response<CanDoIt> CanCopy(string[] src, string[] dst, bool localOnly)
+        {
+            return new Response<CanDoIt>() { Result = CanDoIt.No };
+        }
+
+        public Response<Item> Move(string[] src, string[] dst)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response<Item> Copy(string[] src, string[] dst)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response DeleteAltStream(string[] path, string name)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response DeleteAllStreams(string[] path)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response UpdateMetadata(string[] path, string name, string jsonValue)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response<string> GetMetadata(string[] path, string name)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response<string> GetVideoStreamUrl(string[] path, int height)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response DeleteImage(string[] path)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response BeginTrans(TransType type)
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response Rollback()
+        {
+            return Response.NotAllowed;
+        }
+
+        public Response Commit()
+        {
+            return Response.NotAllowed;
+        }
+
         public TransType? Transaction { get { return null; } }
-        public void OnClose() { }
+
+        public void OnClose()
+        {
+        }
     }
 }

@@ -1,0 +1,46 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using WcfServiceLibrary;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("BackEnd")]
+    public class FacebookTests
+    {
+        private BackEnd backEnd;
+
+        public FacebookTests(BackEnd backEnd)
+        {
+            this.backEnd = backEnd;
+        }
+
+        [Fact]
+        public void FacebookPhotosAreListedShownAndDeleted()
+        {
+            Directory.CreateDirectory("facebook-photos");
+            foreach (var name in new[] { "p1", "p2" })
+            {
+                using (var bitmap = new Bitmap(40, 30))
+                {
+                    bitmap.Save(Path.Combine("facebook-photos", name + ".jpg"), ImageFormat.Jpeg);
+                }
+            }
+            var api = backEnd.Session();
+            api.Init("en", "", "device", "facebook");
+
+            var photos = api.Enum(new[] { "facebook" }, ItemType.All).Result;
+            Assert.Equal(new[] { "p1.jpg", "p2.jpg" }, photos.Select(a => a.DisplayName));
+            Assert.Equal(40, photos[0].ImageInfo.Width);
+            Assert.True(photos[0].AllowedOperations.Delete);
+            Assert.Equal("p2", api.Get(new[] { "facebook", "p2" }).Result.Id);
+            Assert.NotEmpty(api.GetImage(new[] { "facebook", "p2" }, 100, 100).Result);
+            Assert.Equal(ErrorCode.NotAllowed, api.Rename(new[] { "facebook", "p2" }, "x").Error.Code);
+
+            Assert.Null(api.Delete(new[] { "facebook", "p2" }).Error);
+            Assert.Single(api.Enum(new[] { "facebook" }, ItemType.All).Result);
+        }
+    }
+}
