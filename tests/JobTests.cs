@@ -137,11 +137,11 @@ namespace Tests
             var file = Path(account, api.CreateFile(account, "a.txt", Encoding.UTF8.GetBytes("one")).Result);
 
             Assert.Null(api.UpdateFileStream(file, Encoding.UTF8.GetBytes("two"), "").Error);
-            Assert.Null(api.UpdateFileStream(file, Encoding.UTF8.GetBytes("note"), "xmp").Error);
+            Assert.Null(api.UpdateFileStream(file, Encoding.UTF8.GetBytes("note"), "x m&p").Error);
             Assert.Equal("two", Encoding.UTF8.GetString(api.GetFileStream(file, "").Result));
-            Assert.Equal("note", Encoding.UTF8.GetString(api.GetFileStream(file, "xmp").Result));
-            Assert.Equal("xmp", api.Get(file).Result.AltStreams.Single().Name);
-            Assert.Null(api.DeleteAltStream(file, "xmp").Error);
+            Assert.Equal("note", Encoding.UTF8.GetString(api.GetFileStream(file, "x m&p").Result));
+            Assert.Equal("x m&p", api.Get(file).Result.AltStreams.Single().Name);
+            Assert.Null(api.DeleteAltStream(file, "x m&p").Error);
             Assert.Null(api.Get(file).Result.AltStreams);
             api.UpdateFileStream(file, Encoding.UTF8.GetBytes("a"), "s1");
             Assert.Null(api.DeleteAllStreams(file).Error);

@@ -657,7 +657,7 @@ namespace WcfServiceLibrary.Services
             }
 
             var url = String.Format("{0}&id={1}&name={2}&culture={3}",
-                config.StreamUrl, item.Id, name, culture);
+                config.StreamUrl, item.Id, Uri.EscapeDataString(name ?? ""), culture);
 
             return new Response<Stream>()
             {
