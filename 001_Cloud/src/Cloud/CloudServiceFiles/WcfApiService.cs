@@ -393,22 +393,22 @@ namespace WcfServiceLibrary
 
         public Response<byte[]> GetFileStream(string[] path, string name)
         {
-            return Call(path, (service, p) => ToBytes(service.GetFileStream(p, name)));
+            return Call(path, (service, p) => Map(service.GetFileStream(p, name), Helper.ReadAll));
         }
 
         public Response<string> Pipe_GetFileStream(string[] path, string name)
         {
-            return Call(path, (service, p) => ToPipe(service.GetFileStream(p, name)));
+            return Call(path, (service, p) => Map(service.GetFileStream(p, name), ServePipe));
         }
 
         public Response<byte[]> GetImage(string[] path, int maxWidth, int maxHeight)
         {
-            return Call(path, (service, p) => ToBytes(service.GetImage(p, maxWidth, maxHeight)));
+            return Call(path, (service, p) => Map(service.GetImage(p, maxWidth, maxHeight), Helper.ReadAll));
         }
 
         public Response<string> Pipe_GetImage(string[] path, int maxWidth, int maxHeight)
         {
-            return Call(path, (service, p) => ToPipe(service.GetImage(p, maxWidth, maxHeight)));
+            return Call(path, (service, p) => Map(service.GetImage(p, maxWidth, maxHeight), ServePipe));
         }
 
         public Response Pipe_UpdateImage(string[] path, string pipeName)
@@ -518,29 +518,23 @@ namespace WcfServiceLibrary
             return new Response<byte[]>() { Result = Helper.ReadAll(icon) };
         }
 
-        private static Response<byte[]> ToBytes(Response<Stream> response)
+        // The same answer with its result mapped, where it has one
+        private static Response<TResult> Map<T, TResult>(Response<T> response, Func<T, TResult> map) where T : class
         {
-            return new Response<byte[]>()
+            return new Response<TResult>()
             {
                 Error = response.Error,
                 Warning = response.Warning,
                 OpenUrl = response.OpenUrl,
-                Result = response.Result != null ? Helper.ReadAll(response.Result) : null,
+                Result = response.Result != null ? map(response.Result) : default(TResult),
             };
         }
 
         // Serves the content on a new named pipe, returns its name
-        private static Response<string> ToPipe(Response<Stream> response)
+        private static string ServePipe(Stream content)
         {
-            var result = new Response<string>() { Error = response.Error, Warning = response.Warning, OpenUrl = response.OpenUrl };
-            if (response.Result == null)
-            {
-                return result;
-            }
-
-            result.Result = "Garbedor_" + Guid.NewGuid().ToString("N");
-            var pipe = new NamedPipeServerStream(result.Result, PipeDirection.Out);
-            var content = response.Result;
+            var name = "Garbedor_" + Guid.NewGuid().ToString("N");
+            var pipe = new NamedPipeServerStream(name, PipeDirection.Out);
             new Thread(() =>
             {
                 using (pipe)
@@ -550,7 +544,7 @@ namespace WcfServiceLibrary
                     content.CopyTo(pipe);
                 }
             }) { IsBackground = true }.Start();
-            return result;
+            return name;
         }
 
         private static Stream ReadPipe(string pipeName)
