@@ -33,6 +33,16 @@ namespace Tests
             }
         }
 
+        // An MP4 movie header ("mvhd", version 0) of a video that lasts this long
+        private static byte[] Mp4(int seconds)
+        {
+            var header = new byte[32];
+            Encoding.ASCII.GetBytes("mvhd").CopyTo(header, 4);
+            BitConverter.GetBytes(IPAddress.HostToNetworkOrder(1000)).CopyTo(header, 20);
+            BitConverter.GetBytes(IPAddress.HostToNetworkOrder(seconds * 1000)).CopyTo(header, 24);
+            return header;
+        }
+
         private static Size SizeOf(byte[] jpeg)
         {
             using (var image = Image.FromStream(new MemoryStream(jpeg)))
@@ -88,7 +98,7 @@ namespace Tests
 
             var folder = api.CreateFolder(account, "Trip").Result;
             var photo = api.CreateFile(Path(account, folder), "a.jpg", Jpeg(60, 40)).Result;
-            api.CreateFile(Path(account, folder), "b.mp4", new byte[10]);
+            api.CreateFile(Path(account, folder), "b.mp4", Mp4(90));
             var items = api.Enum(account, ItemType.All).Result;
             Assert.Contains(items, a => a.Type.HasFlag(ItemType.Bin));
             Assert.Contains(items, a => a.Id == folder.Id && a.Type == ItemType.Folder && a.AllowedOperations.CreateFile != null);
@@ -98,6 +108,7 @@ namespace Tests
             Assert.Equal(FileType.Image, image.FileType);
             Assert.Equal(60, image.ImageInfo.Width);
             Assert.Equal(Video.State.InQueue, files.Single(a => a.DisplayName == "b.mp4").Video.Status);
+            Assert.Equal(90, files.Single(a => a.DisplayName == "b.mp4").Video.Length);
             Assert.Equal(photo.Id, api.Find(account, "A.JPG", ItemType.File).Result.Single().Id);
             Assert.Equal(photo.Id, api.Get(Path(Path(account, folder), photo)).Result.Id);
             Assert.NotNull(WcfApiService.Cache.Get(Path(Path(account, folder), photo)));

@@ -268,8 +268,22 @@ namespace CloudApi
                     AltStreams = node.AltStreams.Select(_ => new ItemAltStream() { Name = _.Key, Size = _.Value.Length }).ToArray(),
                 },
                 Image = node.Image == null ? null : new ItemImageData() { Width = node.Width, Height = node.Height },
-                Video = !isVideo ? null : new Video() { Length = TimeSpan.Zero, Status = VideoState.InQueue, Streams = null },
+                Video = !isVideo ? null : new Video() { Length = Duration(node.Content), Status = VideoState.InQueue, Streams = null },
             };
+        }
+
+        // A video's length from its MP4 movie header ("mvhd": version, flags, times, timescale, duration), zero without one
+        private static TimeSpan Duration(byte[] content)
+        {
+            var at = System.Text.Encoding.ASCII.GetString(content).IndexOf("mvhd", StringComparison.Ordinal) + 4;
+            var size = at > 3 && at < content.Length && content[at] == 1 ? 8 : 4;
+            if (at < 4 || at + 4 + 3 * size + 4 > content.Length)
+            {
+                return TimeSpan.Zero;
+            }
+            Func<int, int, long> read = (offset, count) => content.Skip(at + offset).Take(count).Aggregate(0L, (n, b) => n << 8 | b);
+            var timescale = read(4 + 2 * size, 4);
+            return timescale == 0 ? TimeSpan.Zero : TimeSpan.FromSeconds((double)read(8 + 2 * size, size) / timescale);
         }
 
         // Calls: each runs under the lock; an ApiException becomes the response's Error

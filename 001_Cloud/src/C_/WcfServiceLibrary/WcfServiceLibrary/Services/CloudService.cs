@@ -288,7 +288,7 @@ namespace WcfServiceLibrary.Services
                 EnableIndex = a.EnableIndex,
                 Video = a.Video == null ? null : new Video()
                 {
-                    Length = a.Video.Length.Seconds,
+                    Length = (int)a.Video.Length.TotalSeconds,
                     Status = (Video.State)a.Video.Status,
                     Streams = a.Video.Streams == null ? null : a.Video.Streams.Select(_ => new Video.Stream()
                     {
