@@ -163,6 +163,19 @@ namespace Tests
                 pipe.Connect(5000);
                 Assert.Equal("two", new StreamReader(pipe).ReadToEnd());
             }
+            // A reader that leaves before the end does not stop the host (an unhandled exception would)
+            object unhandled = null;
+            UnhandledExceptionEventHandler handler = (sender, e) => unhandled = e.ExceptionObject;
+            AppDomain.CurrentDomain.UnhandledException += handler;
+            var big = Path(account, api.CreateFile(account, "big.bin", new byte[2000000]).Result);
+            using (var pipe = new NamedPipeClientStream(".", api.Pipe_GetFileStream(big, "").Result, PipeDirection.In))
+            {
+                pipe.Connect(5000);
+                pipe.ReadByte();
+            }
+            Thread.Sleep(1000);
+            AppDomain.CurrentDomain.UnhandledException -= handler;
+            Assert.Null(unhandled);
             Assert.Null(Send(Encoding.UTF8.GetBytes("three"), pipeName => api.Pipe_UpdateFileStream(file, pipeName, "")).Error);
             Assert.Equal("three", Encoding.UTF8.GetString(api.GetFileStream(file, "").Result));
             var piped = Send(Encoding.UTF8.GetBytes("piped"), pipeName => api.Pipe_CreateFile(account, "b.txt", pipeName)).Result;

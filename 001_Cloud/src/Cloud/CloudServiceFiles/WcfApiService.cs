@@ -540,8 +540,15 @@ namespace WcfServiceLibrary
                 using (pipe)
                 using (content)
                 {
-                    pipe.WaitForConnection();
-                    content.CopyTo(pipe);
+                    try
+                    {
+                        pipe.WaitForConnection();
+                        content.CopyTo(pipe);
+                    }
+                    catch (IOException)
+                    {
+                        // The client closed the pipe before the end
+                    }
                 }
             }) { IsBackground = true }.Start();
             return name;
