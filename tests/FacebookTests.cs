@@ -20,6 +20,10 @@ namespace Tests
         [Fact]
         public void FacebookPhotosAreListedShownAndDeleted()
         {
+            if (Directory.Exists("facebook-photos"))
+            {
+                Directory.Delete("facebook-photos", true);
+            }
             Directory.CreateDirectory("facebook-photos");
             foreach (var name in new[] { "p1", "p2" })
             {
@@ -41,6 +45,14 @@ namespace Tests
 
             Assert.Null(api.Delete(new[] { "facebook", "p2" }).Error);
             Assert.Single(api.Enum(new[] { "facebook" }, ItemType.All).Result);
+
+            // More photos than one page of the network's answer
+            for (int i = 0; i < 25; i++)
+            {
+                File.Copy(Path.Combine("facebook-photos", "p1.jpg"), Path.Combine("facebook-photos", "q" + i.ToString("00") + ".jpg"), true);
+            }
+            Assert.Equal(26, api.Enum(new[] { "facebook" }, ItemType.All).Result.Length);
+            Assert.Single(api.Find(new[] { "facebook" }, "q24.jpg", ItemType.All).Result);
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the Facebook SDK and the social network behind it (not rebuilt here): only the members that
 // FacebookService calls. The photos are the JPEG files of the folder named by the appSettings key
-// "FacebookPhotos"; deleting a photo deletes its file.
+// "FacebookPhotos"; deleting a photo deletes its file. "me/photos" answers them a page at a time.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -13,6 +13,8 @@ namespace Facebook
 {
     public class FacebookClient
     {
+        public const int PageSize = 25;
+
         private string folder = ConfigurationManager.AppSettings["FacebookPhotos"];
 
         public FacebookClient(string accessToken)
@@ -25,10 +27,26 @@ namespace Facebook
 
         public object Get(string path)
         {
+            return Get(path, null);
+        }
+
+        // "me/photos": the photos after the id in the parameter "after"; paging.next is there while more follow
+        public object Get(string path, object parameters)
+        {
             if (path == "me/photos")
             {
+                var after = parameters == null ? "" : (string)parameters.GetType().GetProperty("after").GetValue(parameters);
+                var files = Directory.GetFiles(folder, "*.jpg").Where(a => String.CompareOrdinal(Path.GetFileNameWithoutExtension(a), after) > 0).OrderBy(a => a, StringComparer.Ordinal).ToList();
                 dynamic photos = new ExpandoObject();
-                photos.data = Directory.GetFiles(folder, "*.jpg").OrderBy(a => a).Select(Photo).ToList();
+                photos.data = files.Take(PageSize).Select(Photo).ToList();
+                dynamic paging = new ExpandoObject();
+                paging.cursors = new ExpandoObject();
+                paging.cursors.after = files.Count > 0 ? Path.GetFileNameWithoutExtension(files[Math.Min(PageSize, files.Count) - 1]) : after;
+                if (files.Count > PageSize)
+                {
+                    paging.next = "me/photos?after=" + paging.cursors.after;
+                }
+                photos.paging = paging;
                 return photos;
             }
             return Photo(PhotoFile(path));

@@ -33,12 +33,27 @@ namespace WcfServiceLibrary.Services
 
             dynamic photos = client.Get("me/photos");
             var items = new System.Collections.Generic.List<Item>();
-            foreach (var photo in photos.data)
+            while (photos != null)
             {
-                items.Add(PhotoToItem(photo));
+                foreach (var photo in photos.data)
+                {
+                    items.Add(PhotoToItem(photo));
+                }
+                photos = NextPage(photos);
             }
 
             return new Response<Item[]>() { Result = items.ToArray() };
+        }
+
+        // The page after this one, null on the last (its paging has no "next")
+        private object NextPage(dynamic photos)
+        {
+            var page = (System.Collections.Generic.IDictionary<string, object>)photos;
+            if (!page.ContainsKey("paging") || !((System.Collections.Generic.IDictionary<string, object>)page["paging"]).ContainsKey("next"))
+            {
+                return null;
+            }
+            return client.Get("me/photos", new { after = (string)photos.paging.cursors.after });
         }
 
         public Response<Item[]> Find(string[] path, string name, ItemType filter)
