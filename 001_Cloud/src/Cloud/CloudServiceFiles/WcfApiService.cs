@@ -50,7 +50,7 @@ namespace WcfServiceLibrary
                 var key = Key(path);
                 lock (items)
                 {
-                    foreach (var k in items.Keys.Where(a => a == key || a.StartsWith(key + "/")).ToArray())
+                    foreach (var k in items.Keys.Where(a => key.Length == 0 || a == key || a.StartsWith(key + "/")).ToArray())
                     {
                         items.Remove(k);
                     }
@@ -81,9 +81,17 @@ namespace WcfServiceLibrary
                 var facebookToken = ConfigurationManager.AppSettings["FacebookAccessToken"];
                 if (!String.IsNullOrEmpty(facebookToken))
                 {
-                    services["facebook"] = new FacebookService(facebookToken);
+                    var facebook = new FacebookService(facebookToken);
+                    lock (services)
+                    {
+                        services["facebook"] = facebook;
+                    }
                 }
-                services["cloud"] = new CloudService(accessToken, culture, log, deviceId);
+                var cloud = new CloudService(accessToken, culture, log, deviceId);
+                lock (services)
+                {
+                    services["cloud"] = cloud;
+                }
             }
             catch (ResponseException e)
             {
