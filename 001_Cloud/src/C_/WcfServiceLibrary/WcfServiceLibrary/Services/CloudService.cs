@@ -33,7 +33,7 @@ namespace WcfServiceLibrary.Services
         }
 
         // Fake server
-        public static string ServerUrl { get { return WcfApiService.OffineMode ? "http://localhost:82/" : "http://photo-cloud-api.example/"; } }
+        public static string ServerUrl { get { return WcfApiService.OffineMode ? "http://localhost:82/" : "https://photo-cloud-api.example/"; } }
         public static string ServiceUrl { get { return ServerUrl + "garbedor/v1/Services/Api.svc"; } }
 
         public CloudService(string accessToken, string culture, Logger log, string deviceId)
@@ -68,6 +68,7 @@ namespace WcfServiceLibrary.Services
 
             config = responseCfg.Object;
 
+            api.Close();
             api = new ApiClient(GetBinding(config.ServiceUrl), new EndpointAddress(config.ServiceUrl));
             token = config.Token;
 
@@ -1066,9 +1067,10 @@ namespace WcfServiceLibrary.Services
                     }
 
                     foreach (var item in buffer) {
+                        ApiClient api = null;
                         try
                         {
-                            var api = new ApiClient(GetBinding(item.ServiceUrl), new EndpointAddress(item.ServiceUrl));
+                            api = new ApiClient(GetBinding(item.ServiceUrl), new EndpointAddress(item.ServiceUrl));
                             var response = api.GetRoot(item.Token);
                             if (response.Error != null) {
                                 if (response.Error.Code == Cloud.ErrorCode.UnauthorizedAccess) {
@@ -1091,6 +1093,11 @@ namespace WcfServiceLibrary.Services
                             }
                         }
                         catch { }
+                        finally
+                        {
+                            // Release the poll's client
+                            if (api != null) api.Abort();
+                        }
                     }
 
                     Thread.Sleep(5000);
