@@ -93,8 +93,8 @@ namespace TortaTec
         /// Gets an image representing the item.
         /// </summary>
         /// <param name="maxWidth">The maximum width of the requested image.</param>
-        /// <param name="mexHeight">The maximum height of the requested image.</param>
-        IGarbedorResponse GetImage(int maxWidth, int mexHeight);
+        /// <param name="maxHeight">The maximum height of the requested image.</param>
+        IGarbedorResponse GetImage(int maxWidth, int maxHeight);
 
         /// <summary>
         /// Gets additional operations for the item.

@@ -58,7 +58,7 @@ namespace WcfServiceLibrary
             }
         }
 
-        public static bool OffineMode { get; set; }
+        public static bool OfflineMode { get; set; }
         public static ItemCache Cache = new ItemCache();
         public static ChangeList Changes = new ChangeList();
 
@@ -73,7 +73,7 @@ namespace WcfServiceLibrary
         {
             initArgs = new string[] { culture, accessToken, deviceId, logId };
             log = new Logger(logId);
-            log.Write("Init culture={0} deviceId={1} offline={2}", culture, deviceId, OffineMode);
+            log.Write("Init culture={0} deviceId={1} offline={2}", culture, deviceId, OfflineMode);
             CloseServices();
 
             try
@@ -156,7 +156,7 @@ namespace WcfServiceLibrary
 
         public void SetOfflineMode(bool value)
         {
-            OffineMode = value;
+            OfflineMode = value;
         }
 
         public void SetChanges(ChangesState state)

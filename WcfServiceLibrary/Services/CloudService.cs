@@ -33,7 +33,7 @@ namespace WcfServiceLibrary.Services
         }
 
         // Fake server
-        public static string ServerUrl { get { return WcfApiService.OffineMode ? "http://localhost:82/" : "https://photo-cloud-api.example/"; } }
+        public static string ServerUrl { get { return WcfApiService.OfflineMode ? "http://localhost:82/" : "https://photo-cloud-api.example/"; } }
         public static string ServiceUrl { get { return ServerUrl + "garbedor/v1/Services/Api.svc"; } }
 
         public CloudService(string accessToken, string culture, Logger log, string deviceId)

@@ -1,5 +1,5 @@
 // Stand-in for the remote cloud API server: the back end's own offline "Fake server"
-// (CloudService.ServerUrl when WcfApiService.OffineMode, http://localhost:82/).
+// (CloudService.ServerUrl when WcfApiService.OfflineMode, http://localhost:82/).
 // It serves IApi over BasicHttpBinding at garbedor/v1/Services/Api.svc, and over plain HTTP the URLs its
 // CloudConfig hands out (upload in fragments, streams, images, video) and the activation and Share pages.
 // Accounts, folders, files, bin, metadata, alt streams, images and transactions are kept in memory only.
