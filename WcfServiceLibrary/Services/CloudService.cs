@@ -207,7 +207,7 @@ namespace WcfServiceLibrary.Services
 
         private Item ToItem(Cloud.Item a)
         {
-            List<CustomOperations> customOps = new List<CustomOperations>(); ;
+            List<CustomOperations> customOps = new List<CustomOperations>();
 
             if (a.Folder != null && a.Folder.SharingIsEnable) {
                 customOps.Add(new CustomOperations() { Name = "Share", DisplayName = Resources.Text.Share });
@@ -477,9 +477,7 @@ namespace WcfServiceLibrary.Services
         {
             if (response != null && response.Length > 0)
             {
-                var s = System.Text.Encoding.UTF8.GetString(response);
-
-                dynamic json = JObject.Parse(s);
+                dynamic json = JObject.Parse(Encoding.UTF8.GetString(response));
 
                 if (json.Error != null)
                 {

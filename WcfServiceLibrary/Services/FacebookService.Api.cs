@@ -1,5 +1,6 @@
 using Facebook;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
@@ -32,7 +33,7 @@ namespace WcfServiceLibrary.Services
             }
 
             dynamic photos = client.Get("me/photos");
-            var items = new System.Collections.Generic.List<Item>();
+            var items = new List<Item>();
             while (photos != null)
             {
                 foreach (var photo in photos.data)
@@ -48,8 +49,8 @@ namespace WcfServiceLibrary.Services
         // The page after this one, null on the last (its paging has no "next")
         private object NextPage(dynamic photos)
         {
-            var page = (System.Collections.Generic.IDictionary<string, object>)photos;
-            if (!page.ContainsKey("paging") || !((System.Collections.Generic.IDictionary<string, object>)page["paging"]).ContainsKey("next"))
+            var page = (IDictionary<string, object>)photos;
+            if (!page.ContainsKey("paging") || !((IDictionary<string, object>)page["paging"]).ContainsKey("next"))
             {
                 return null;
             }

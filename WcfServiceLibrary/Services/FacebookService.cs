@@ -17,9 +17,9 @@ namespace WcfServiceLibrary.Services
             item.Type = ItemType.File;
             item.FileType = FileType.Bitmap;
 
-            item.CreateTime = (photo.created_time != null) ? Convert.ToDateTime(photo.created_time) : (long?)null;
+            item.CreateTime = (photo.created_time != null) ? Convert.ToDateTime(photo.created_time) : null;
 
-            item.ModifyTime = (photo.updated_time != null) ? Convert.ToDateTime(photo.updated_time) : (long?)null;
+            item.ModifyTime = (photo.updated_time != null) ? Convert.ToDateTime(photo.updated_time) : null;
 
             item.Version = (ulong)((photo.updated_time != null) ? Convert.ToDateTime(photo.updated_time).Ticks : 0);
 
