@@ -73,7 +73,7 @@ namespace CloudApi
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, IncludeExceptionDetailInFaults = true)]
     public class Server : IApi
     {
-        public const string BinId = "000000000000000000000002"; // CloudService.VirtualFolder.UserBin
+        public static readonly string BinId = WcfServiceLibrary.Services.CloudService.VirtualFolder.UserBin;
         private static readonly string[] videoExtensions = { ".mp4", ".mov", ".avi", ".mkv" };
         private static readonly char[] invalidChars = { '\\', '/', '*', '?', ':', '"', '<', '>', '|' };
 
