@@ -12,13 +12,13 @@ using Xunit;
 
 namespace Tests
 {
-    // One test a job (plan.md J1, J3 to J13), each through the started host, as the app calls it
+    // What the app does through IWcfApiService, each through the started host, as the app calls it
     [Collection("BackEnd")]
-    public class JobTests
+    public class WcfApiServiceTests
     {
         private BackEnd backEnd;
 
-        public JobTests(BackEnd backEnd)
+        public WcfApiServiceTests(BackEnd backEnd)
         {
             this.backEnd = backEnd;
         }
@@ -57,7 +57,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J1_HostServesTheApiAndTheTestService()
+        public void HostServesTheApiAndTheTestService()
         {
             var api = backEnd.Session();
             Assert.Equal(ItemType.Root, api.Get(new string[0]).Result.Type);
@@ -65,7 +65,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J3_SessionAuthorizesTheDeviceAndCloses()
+        public void SessionAuthorizesTheDeviceAndCloses()
         {
             var api = backEnd.Session();
             Assert.Equal("DeviceId not found", api.Init("en", "j3", null, "j3").Error.Message);
@@ -89,7 +89,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J4_BrowseTheRootTheAccountFoldersAndBin()
+        public void BrowseTheRootTheAccountFoldersAndBin()
         {
             string[] account;
             var api = backEnd.Session("j4", out account);
@@ -115,7 +115,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J5_ChangeTheTree()
+        public void ChangeTheTree()
         {
             string[] account;
             var api = backEnd.Session("j5", out account);
@@ -141,7 +141,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J6_ReadAndWriteContentAndAltStreams()
+        public void ReadAndWriteContentAndAltStreams()
         {
             string[] account;
             var api = backEnd.Session("j6", out account);
@@ -209,7 +209,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J7_Images()
+        public void Images()
         {
             string[] account;
             var api = backEnd.Session("j7", out account);
@@ -226,7 +226,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J8_Metadata()
+        public void Metadata()
         {
             string[] account;
             var api = backEnd.Session("j8", out account);
@@ -236,7 +236,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J9_MoveAndCopy()
+        public void MoveAndCopy()
         {
             string[] account;
             var api = backEnd.Session("j9", out account);
@@ -257,7 +257,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J10_Transactions()
+        public void Transactions()
         {
             string[] account;
             var api = backEnd.Session("j10", out account);
@@ -273,7 +273,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J11_Changes()
+        public void Changes()
         {
             string[] account;
             var api = backEnd.Session("j11", out account);
@@ -302,7 +302,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J12_CustomOperations()
+        public void CustomOperations()
         {
             string[] account;
             var api = backEnd.Session("j12", out account);
@@ -318,7 +318,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J13_VideoStreamUrl()
+        public void VideoStreamUrl()
         {
             string[] account;
             var api = backEnd.Session("j13", out account);
