@@ -13,7 +13,7 @@ namespace Tests
         public const int Port = 18733;
         public const long MaxSize = 3000000;
         private ServiceHost[] hosts = Program.Start(Port);
-        private CloudApi.Program cloud = CloudApi.Program.Start(new[] { "j3", "j4", "j5", "j6", "j7", "j8", "j9", "j10", "j11", "j12", "j13", "rules", "--max-size", MaxSize.ToString() });
+        private CloudApi.Program cloud = CloudApi.Program.Start(new[] { "session", "browse", "tree", "content", "images", "metadata", "move", "transactions", "changes", "custom", "video", "rules", "--max-size", MaxSize.ToString() });
 
         public T Open<T>(string name, int port = Port)
         {

@@ -68,8 +68,8 @@ namespace Tests
         public void SessionAuthorizesTheDeviceAndCloses()
         {
             var api = backEnd.Session();
-            Assert.Equal("DeviceId not found", api.Init("en", "j3", null, "j3").Error.Message);
-            var response = api.Init("en", "j3", "new-device", "j3");
+            Assert.Equal("DeviceId not found", api.Init("en", "session", null, "session").Error.Message);
+            var response = api.Init("en", "session", "new-device", "session");
             Assert.Equal(ErrorCode.RequireAuthorization, response.Error.Code);
             new WebClient().DownloadString(response.OpenUrl.Url);
             api.RefreshAuthorization();
@@ -82,7 +82,7 @@ namespace Tests
             Assert.Equal(ErrorCode.NotFound, api.Enum(new[] { "cloud" }, ItemType.All).Error.Code);
 
             string[] account;
-            api = backEnd.Session("j3", out account);
+            api = backEnd.Session("session", out account);
             Assert.Null(api.Timeout(300).Error);
             Thread.Sleep(2000);
             Assert.Equal(ErrorCode.NotFound, api.Enum(new[] { "cloud" }, ItemType.All).Error.Code);
@@ -92,7 +92,7 @@ namespace Tests
         public void BrowseTheRootTheAccountFoldersAndBin()
         {
             string[] account;
-            var api = backEnd.Session("j4", out account);
+            var api = backEnd.Session("browse", out account);
             Assert.Contains(api.Enum(new string[0], ItemType.All).Result, a => a.Id == "cloud" && a.Type == ItemType.Service);
             Assert.Single(api.Find(new string[0], "cloud", ItemType.All).Result);
 
@@ -118,7 +118,7 @@ namespace Tests
         public void ChangeTheTree()
         {
             string[] account;
-            var api = backEnd.Session("j5", out account);
+            var api = backEnd.Session("tree", out account);
             var folder = Path(account, api.CreateFolder(account, "Old").Result);
             var content = Enumerable.Range(0, 2500).Select(a => (byte)a).ToArray();
             var fragmentSize = Helper.FragmentSize;
@@ -144,7 +144,7 @@ namespace Tests
         public void ReadAndWriteContentAndAltStreams()
         {
             string[] account;
-            var api = backEnd.Session("j6", out account);
+            var api = backEnd.Session("content", out account);
             var file = Path(account, api.CreateFile(account, "a.txt", Encoding.UTF8.GetBytes("one")).Result);
 
             Assert.Null(api.UpdateFileStream(file, Encoding.UTF8.GetBytes("two"), "").Error);
@@ -212,7 +212,7 @@ namespace Tests
         public void Images()
         {
             string[] account;
-            var api = backEnd.Session("j7", out account);
+            var api = backEnd.Session("images", out account);
             var file = Path(account, api.CreateFile(account, "a.jpg", Jpeg(200, 100)).Result);
 
             Assert.Equal(new Size(50, 25), SizeOf(api.GetImage(file, 50, 50).Result));
@@ -229,7 +229,7 @@ namespace Tests
         public void Metadata()
         {
             string[] account;
-            var api = backEnd.Session("j8", out account);
+            var api = backEnd.Session("metadata", out account);
             var file = Path(account, api.CreateFile(account, "a.txt", new byte[1]).Result);
             Assert.Null(api.UpdateMetadata(file, "rating", "5").Error);
             Assert.Equal("5", api.GetMetadata(file, "rating").Result);
@@ -239,7 +239,7 @@ namespace Tests
         public void MoveAndCopy()
         {
             string[] account;
-            var api = backEnd.Session("j9", out account);
+            var api = backEnd.Session("move", out account);
             var a = Path(account, api.CreateFolder(account, "A").Result);
             var b = Path(account, api.CreateFolder(account, "B").Result);
             var file = Path(a, api.CreateFile(a, "f.txt", new byte[3]).Result);
@@ -260,7 +260,7 @@ namespace Tests
         public void Transactions()
         {
             string[] account;
-            var api = backEnd.Session("j10", out account);
+            var api = backEnd.Session("transactions", out account);
             Assert.Null(api.BeginTrans(account, TransType.Optimistic).Error);
             api.CreateFolder(account, "Gone");
             Assert.Null(api.Rollback(account).Error);
@@ -276,7 +276,7 @@ namespace Tests
         public void Changes()
         {
             string[] account;
-            var api = backEnd.Session("j11", out account);
+            var api = backEnd.Session("changes", out account);
             var start = api.GetChanges(account, 0, ItemType.All).Result.Select(a => a.Time).DefaultIfEmpty(0).Max();
             var folder = api.CreateFolder(account, "F").Result;
 
@@ -305,7 +305,7 @@ namespace Tests
         public void CustomOperations()
         {
             string[] account;
-            var api = backEnd.Session("j12", out account);
+            var api = backEnd.Session("custom", out account);
             var folder = Path(account, api.CreateFolder(account, "Shared").Result);
             Assert.Contains(api.Get(folder).Result.CustomOperations, a => a.Name == "Share");
 
@@ -321,7 +321,7 @@ namespace Tests
         public void VideoStreamUrl()
         {
             string[] account;
-            var api = backEnd.Session("j13", out account);
+            var api = backEnd.Session("video", out account);
             var video = Path(account, api.CreateFile(account, "v.mp4", new byte[] { 1, 2, 3 }).Result);
             var url = api.GetVideoStreamUrl(video, 720).Result;
             Assert.Equal(new byte[] { 1, 2, 3 }, new WebClient().DownloadData(url));
